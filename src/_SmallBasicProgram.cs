@@ -31,6 +31,11 @@ class _SmallBasicProgram
   static Microsoft.SmallBasic.Library.Primitive result;
 
   /// <summary>
+  /// The program's start.
+  /// </summary>
+  static void Main() { _Main(); }
+
+  /// <summary>
   /// Builds the lesson screen and installs the Start handler. Later screens are driven entirely by
   /// ButtonClicked callbacks.
   /// </summary>
@@ -107,9 +112,8 @@ class _SmallBasicProgram
     // Start button at (200, 590) inside the 700-pixel-high window.
     termsbutton = Microsoft.SmallBasic.Library.Controls.AddButton(((Microsoft.SmallBasic.Library.Primitive) "Start"), ((Microsoft.SmallBasic.Library.Primitive) 200), ((Microsoft.SmallBasic.Library.Primitive) 590));
     Microsoft.SmallBasic.Library.Controls.SetSize(termsbutton, ((Microsoft.SmallBasic.Library.Primitive) 250), ((Microsoft.SmallBasic.Library.Primitive) 50));
-    // The first ButtonClicked subscription. Every handler added later is appended without removing
-    // earlier ones, so all handlers subscribed so far run on each click, in the order they were
-    // added.
+    // The first ButtonClicked subscription. The event holds one handler, so each later
+    // subscription replaces the one before it and only the newest runs on a click.
     Microsoft.SmallBasic.Library.Controls.ButtonClicked += new Microsoft.SmallBasic.Library.SmallBasicCallback(buttonclicked);
     // Does nothing unless the text window was shown. The graphics window keeps the program alive
     // for the click callbacks.
