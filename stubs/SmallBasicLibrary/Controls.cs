@@ -52,7 +52,8 @@ namespace Microsoft.SmallBasic.Library
     /// </summary>
     public static Primitive AddTextBox(Primitive left, Primitive top)
     {
-      return Add(new System.Windows.Forms.TextBox { AutoSize = false }, "TextBox", left, top);
+      // Multiline, so that the box takes whatever height SetSize gives it.
+      return Add(new System.Windows.Forms.TextBox { Multiline = true }, "TextBox", left, top);
     }
 
     /// <summary>

@@ -129,4 +129,74 @@ public class QuizTests : System.IDisposable
     Read(() => { Window.Close(); return 0; });
     Xunit.Assert.True(program.Join(10000));
   }
+
+  /// <summary>
+  /// J2: Start clears the window to question 1 in a 500-high window, with its box and button.
+  /// </summary>
+  [Xunit.Fact]
+  public void StartShowsQuestionOne()
+  {
+    Click();
+    Xunit.Assert.Equal(500, Read(() => Window.ClientSize.Height));
+    Xunit.Assert.Equal(new[] { "How many terms in the expression?", "1) a", "Has", "term(s)" }, Texts());
+    Xunit.Assert.Equal(new[] { "Button next 300,350 80x80", "TextBox  300,280 80x45" }, Controls());
+  }
+
+  /// <summary>
+  /// J3: the typed text 1 is right for question 1, which says so; the next click shows question 2
+  /// with a new empty box.
+  /// </summary>
+  [Xunit.Fact]
+  public void RightFirstAnswerLeadsToQuestionTwo()
+  {
+    Click();
+    Answer("1");
+    Xunit.Assert.Contains("Correct!", Texts());
+    Click();
+    Xunit.Assert.Equal(new[] { "How many terms in the expression?", "2) a + b", "Has", "term(s)" }, Texts());
+    Xunit.Assert.Equal(new[] { "Button next 300,350 80x80", "TextBox  300,280 80x45" }, Controls());
+  }
+
+  /// <summary>
+  /// J4: an empty answer to question 1 clears the window to the two lines that say it was wrong.
+  /// </summary>
+  [Xunit.Fact]
+  public void WrongFirstAnswerSaysSo()
+  {
+    Click();
+    Answer("");
+    Xunit.Assert.Equal(new[] { "Your previous answer was incorrect.", "Would you like to try again?" }, Texts());
+    Xunit.Assert.Empty(Controls());
+  }
+
+  /// <summary>
+  /// J5 and the wrong branches of J6: a wrong answer to question 2 still leads to question 3 with a
+  /// new empty box, and only the right answer to question 1 is counted.
+  /// </summary>
+  [Xunit.Fact]
+  public void WrongLaterAnswersAreNotCounted()
+  {
+    Click();
+    Answer("1");
+    Click();
+    Answer("5");
+    Xunit.Assert.Equal(new[] { "How many terms in the expression?", "3) a + b + c", "Has", "term(s)" }, Texts());
+    Xunit.Assert.Equal(new[] { "Button next 300,350 80x80", "TextBox  300,280 80x45" }, Controls());
+    Answer("7");
+    Xunit.Assert.Equal("1", console.ToString());
+  }
+
+  /// <summary>
+  /// J6: three right answers write 3 to the text window.
+  /// </summary>
+  [Xunit.Fact]
+  public void ThreeRightAnswersScoreThree()
+  {
+    Click();
+    Answer("1");
+    Click();
+    Answer("2");
+    Answer("3");
+    Xunit.Assert.Equal("3", console.ToString());
+  }
 }
