@@ -88,6 +88,16 @@ public class QuizTests : System.IDisposable
   }
 
   /// <summary>
+  /// Asserts that the window shows the question screen with the given line, a new empty box and
+  /// the "next" button.
+  /// </summary>
+  static void AssertQuestion(string question)
+  {
+    Xunit.Assert.Equal(new[] { "How many terms in the expression?", question, "Has", "term(s)" }, Texts());
+    Xunit.Assert.Equal(new[] { "Button next 300,350 80x80", "TextBox  300,280 80x45" }, Controls());
+  }
+
+  /// <summary>
   /// Closes the window and waits for the program to end.
   /// </summary>
   public void Dispose()
@@ -138,8 +148,7 @@ public class QuizTests : System.IDisposable
   {
     Click();
     Xunit.Assert.Equal(500, Read(() => Window.ClientSize.Height));
-    Xunit.Assert.Equal(new[] { "How many terms in the expression?", "1) a", "Has", "term(s)" }, Texts());
-    Xunit.Assert.Equal(new[] { "Button next 300,350 80x80", "TextBox  300,280 80x45" }, Controls());
+    AssertQuestion("1) a");
   }
 
   /// <summary>
@@ -153,8 +162,7 @@ public class QuizTests : System.IDisposable
     Answer("1");
     Xunit.Assert.Contains("Correct!", Texts());
     Click();
-    Xunit.Assert.Equal(new[] { "How many terms in the expression?", "2) a + b", "Has", "term(s)" }, Texts());
-    Xunit.Assert.Equal(new[] { "Button next 300,350 80x80", "TextBox  300,280 80x45" }, Controls());
+    AssertQuestion("2) a + b");
   }
 
   /// <summary>
@@ -180,8 +188,7 @@ public class QuizTests : System.IDisposable
     Answer("1");
     Click();
     Answer("5");
-    Xunit.Assert.Equal(new[] { "How many terms in the expression?", "3) a + b + c", "Has", "term(s)" }, Texts());
-    Xunit.Assert.Equal(new[] { "Button next 300,350 80x80", "TextBox  300,280 80x45" }, Controls());
+    AssertQuestion("3) a + b + c");
     Answer("7");
     Xunit.Assert.Equal("1", console.ToString());
   }
