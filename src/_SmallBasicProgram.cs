@@ -166,11 +166,14 @@ class _SmallBasicProgram
     }
     else
     {
-      // The wrong-answer path clears the screen and shows a message, but adds no new handler or
-      // control.
+      // The wrong-answer path clears the screen, shows a message and offers a "next" button that
+      // builds question 1 again.
       Microsoft.SmallBasic.Library.GraphicsWindow.Clear();
       Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(((Microsoft.SmallBasic.Library.Primitive) 250), ((Microsoft.SmallBasic.Library.Primitive) 50), ((Microsoft.SmallBasic.Library.Primitive) "Your previous answer was incorrect."));
       Microsoft.SmallBasic.Library.GraphicsWindow.DrawText(((Microsoft.SmallBasic.Library.Primitive) 250), ((Microsoft.SmallBasic.Library.Primitive) 70), ((Microsoft.SmallBasic.Library.Primitive) "Would you like to try again?"));
+      button1 = Microsoft.SmallBasic.Library.Controls.AddButton(((Microsoft.SmallBasic.Library.Primitive) "next"), ((Microsoft.SmallBasic.Library.Primitive) 300), ((Microsoft.SmallBasic.Library.Primitive) 350));
+      Microsoft.SmallBasic.Library.Controls.SetSize(button1, ((Microsoft.SmallBasic.Library.Primitive) 80), ((Microsoft.SmallBasic.Library.Primitive) 80));
+      Microsoft.SmallBasic.Library.Controls.ButtonClicked += new Microsoft.SmallBasic.Library.SmallBasicCallback(buttonclicked);
     }
   }
 
@@ -239,7 +242,9 @@ class _SmallBasicProgram
     }
 
     // The score is written to the text window, which opens that window separately from the
-    // graphics window. It shows the number of correct answers out of 3.
+    // graphics window. It shows the number of correct answers out of 3, once: later clicks no
+    // longer check or count this answer.
     Microsoft.SmallBasic.Library.TextWindow.Write(result);
+    Microsoft.SmallBasic.Library.Controls.ButtonClicked -= new Microsoft.SmallBasic.Library.SmallBasicCallback(buttonclickedquestion4);
   }
 }

@@ -166,15 +166,18 @@ public class QuizTests : System.IDisposable
   }
 
   /// <summary>
-  /// J4: an empty answer to question 1 clears the window to the two lines that say it was wrong.
+  /// J4: an empty answer to question 1 clears the window to the two lines that say it was wrong and
+  /// a "next" button, which shows question 1 again.
   /// </summary>
   [Xunit.Fact]
-  public void WrongFirstAnswerSaysSo()
+  public void WrongFirstAnswerSaysSoAndAsksAgain()
   {
     Click();
     Answer("");
     Xunit.Assert.Equal(new[] { "Your previous answer was incorrect.", "Would you like to try again?" }, Texts());
-    Xunit.Assert.Empty(Controls());
+    Xunit.Assert.Equal(new[] { "Button next 300,350 80x80" }, Controls());
+    Click();
+    AssertQuestion("1) a");
   }
 
   /// <summary>
@@ -194,7 +197,7 @@ public class QuizTests : System.IDisposable
   }
 
   /// <summary>
-  /// J6: three right answers write 3 to the text window.
+  /// J6: three right answers write 3 to the text window, once, however often next is clicked.
   /// </summary>
   [Xunit.Fact]
   public void ThreeRightAnswersScoreThree()
@@ -204,6 +207,7 @@ public class QuizTests : System.IDisposable
     Click();
     Answer("2");
     Answer("3");
+    Click();
     Xunit.Assert.Equal("3", console.ToString());
   }
 }
