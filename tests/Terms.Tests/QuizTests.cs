@@ -112,7 +112,7 @@ public class QuizTests : System.IDisposable
   }
 
   /// <summary>
-  /// J1: the lesson fills a 700 by 700 window with every row, the fraction bars under their
+  /// The lesson fills a 700 by 700 window with every row, the fraction bars under their
   /// numerators and the Start button; closing the window ends the program.
   /// </summary>
   [Xunit.Fact]
@@ -141,7 +141,7 @@ public class QuizTests : System.IDisposable
   }
 
   /// <summary>
-  /// J2: Start clears the window to question 1 in a 500-high window, with its box and button.
+  /// Start clears the window to question 1 in a 500-high window, with its box and button.
   /// </summary>
   [Xunit.Fact]
   public void StartShowsQuestionOne()
@@ -152,7 +152,7 @@ public class QuizTests : System.IDisposable
   }
 
   /// <summary>
-  /// J3: the typed text 1 is right for question 1, which says so; the next click shows question 2
+  /// The typed text 1 is right for question 1, which says so; the next click shows question 2
   /// with a new empty box.
   /// </summary>
   [Xunit.Fact]
@@ -166,7 +166,7 @@ public class QuizTests : System.IDisposable
   }
 
   /// <summary>
-  /// J4: an empty answer to question 1 clears the window to the two lines that say it was wrong and
+  /// An empty answer to question 1 clears the window to the two lines that say it was wrong and
   /// a "next" button, which shows question 1 again.
   /// </summary>
   [Xunit.Fact]
@@ -181,8 +181,8 @@ public class QuizTests : System.IDisposable
   }
 
   /// <summary>
-  /// J5 and the wrong branches of J6: a wrong answer to question 2 still leads to question 3 with a
-  /// new empty box, and only the right answer to question 1 is counted.
+  /// A wrong answer to question 2 still leads to question 3 with a new empty box, and only the
+  /// right answer to question 1 is counted.
   /// </summary>
   [Xunit.Fact]
   public void WrongLaterAnswersAreNotCounted()
@@ -197,7 +197,7 @@ public class QuizTests : System.IDisposable
   }
 
   /// <summary>
-  /// J6: three right answers write 3 to the text window, once, however often next is clicked.
+  /// Three right answers write 3 to the text window, once, however often next is clicked.
   /// </summary>
   [Xunit.Fact]
   public void ThreeRightAnswersScoreThree()
