@@ -31,15 +31,10 @@ class _SmallBasicProgram
   static Microsoft.SmallBasic.Library.Primitive result;
 
   /// <summary>
-  /// The program's start.
-  /// </summary>
-  static void Main() { _Main(); }
-
-  /// <summary>
   /// Builds the lesson screen and installs the Start handler. Later screens are driven entirely by
   /// ButtonClicked callbacks.
   /// </summary>
-  static void _Main()
+  static void Main()
   {
     Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
     Microsoft.SmallBasic.Library.GraphicsWindow.Show();
